@@ -44,8 +44,7 @@ public class ObjectSpawner : MonoBehaviour
 		{
 
 			spawnPositions.Clear();
-			var timeToWait = MaximumSpawnTime;
-			yield return new WaitForSeconds(timeToWait);
+			yield return new WaitForSeconds(MaximumSpawnTime);
 
 			if(!CanSpawnNewObjects)
 				yield break;
